@@ -34,8 +34,9 @@ public class AdManager : MonoBehaviour
 
         rewardBasedVideo = RewardBasedVideoAd.Instance;
         request2 = new AdRequest.Builder().Build();
-        rewardBasedVideo.LoadAd(request2, string.Empty);
+        rewardBasedVideo.LoadAd(request2, RewardVideoAdId);
         rewardBasedVideo.OnAdRewarded += HandleRewardBasedVideoRewarded;
+        rewardBasedVideo.OnAdClosed += HandleRewardBasedVideoClosed;
     }
     void Update()
     {
@@ -50,7 +51,7 @@ public class AdManager : MonoBehaviour
     }
     public void HandleRewardBasedVideoClosed(object sender, System.EventArgs args)
     {
-
+        rewardBasedVideo.LoadAd(request2, RewardVideoAdId);
     }
     public void ShowRewardVideo()
     {
