@@ -10,7 +10,7 @@ public class AdManager : MonoBehaviour
     InterstitialAd interstitialAd;
     RewardBasedVideoAd rewardBasedVideo;
     AdRequest request;
-    AdRequest request2;
+    AdRequest rewardVideoRequest;
     public bool InterstitialLoaded = false;
     public bool IntersititialClosed = false;
     public bool Givehim = false;
@@ -33,8 +33,8 @@ public class AdManager : MonoBehaviour
         interstitialAd.LoadAd(request);
 
         rewardBasedVideo = RewardBasedVideoAd.Instance;
-        request2 = new AdRequest.Builder().Build();
-        rewardBasedVideo.LoadAd(request2, RewardVideoAdId);
+        rewardVideoRequest = new AdRequest.Builder().Build();
+        rewardBasedVideo.LoadAd(rewardVideoRequest, RewardVideoAdId);
         rewardBasedVideo.OnAdRewarded += HandleRewardBasedVideoRewarded;
         rewardBasedVideo.OnAdClosed += HandleRewardBasedVideoClosed;
     }
@@ -51,7 +51,7 @@ public class AdManager : MonoBehaviour
     }
     public void HandleRewardBasedVideoClosed(object sender, System.EventArgs args)
     {
-        rewardBasedVideo.LoadAd(request2, RewardVideoAdId);
+        rewardBasedVideo.LoadAd(rewardVideoRequest, RewardVideoAdId);
     }
     public void ShowRewardVideo()
     {
